@@ -48,6 +48,37 @@ CREATE TABLE DB_Shopconfig (
     shopiswu int DEFAULT 1, shopisorder int DEFAULT 0, shopprocolor text DEFAULT '#333333',
     shopisflower int DEFAULT 1, shopisflower1 int DEFAULT 1, shopmessage text DEFAULT '',
     istotal1 bit DEFAULT 0, istotal2 bit DEFAULT 0, total1 int DEFAULT 100, total2 int DEFAULT 200,
-    istotalpic bit DEFAULT 0, flashfile text DEFAULT ''
+    istotalpic bit DEFAULT 0, flashfile text DEFAULT '',
+    shopindexkey text DEFAULT '商城', shopdate text DEFAULT 'yyyy-MM-dd', shoptime text DEFAULT 'HH:mm:ss',
+    shophuobi text DEFAULT '￥', shopwidth int DEFAULT 120, shopheight int DEFAULT 120,
+    shopwidth1 int DEFAULT 300, shopheight1 int DEFAULT 300,
+    shoppainum int DEFAULT 10, shopoldnum int DEFAULT 10, shoppingnum int DEFAULT 10, shopxiannum int DEFAULT 10,
+    shopnewsnum int DEFAULT 10, shoppronum int DEFAULT 12, shoppriceze int DEFAULT 0, shoppage int DEFAULT 20,
+    shopmoorder1 int DEFAULT 0, shopmoorder2 int DEFAULT 0, shoptypes text DEFAULT '', shoppicnum int DEFAULT 5,
+    shoptitleleg int DEFAULT 20, shopcuntry1 text DEFAULT '', shopprovince1 text DEFAULT '', shopcity1 text DEFAULT '',
+    shoparea1 text DEFAULT '', shopnum2 int DEFAULT 10, shopshowlink int DEFAULT 1, shopshowlang int DEFAULT 0,
+    shopisopen bit DEFAULT 0, shopopeninfo text DEFAULT '',
+    homeshowpnum1 int DEFAULT 8, homeshowpnum2 int DEFAULT 8, homeshowpnum3 int DEFAULT 8,
+    homeshowpnum4 int DEFAULT 8, homeshowpnum5 int DEFAULT 8, homeshownnum int DEFAULT 6,
+    shopcofig int DEFAULT 0, shopisfapai int DEFAULT 1, shopisscore int DEFAULT 1, shopishongbao int DEFAULT 0,
+    shopisyuscore int DEFAULT 0, shopisque int DEFAULT 0,
+    shopisemail1 int DEFAULT 1, shopisemail2 int DEFAULT 1, shopisemail3 int DEFAULT 0, shopisemail4 int DEFAULT 0,
+    shopisorder1 int DEFAULT 1, shopisorder2 int DEFAULT 1, shopisorder3 int DEFAULT 0, shopisorder4 int DEFAULT 0,
+    shopisorder5 int DEFAULT 0, shopispro1 int DEFAULT 1, shopispro2 int DEFAULT 1, shopispro3 int DEFAULT 0,
+    shopcontent1 text DEFAULT '', shopislog int DEFAULT 0, shopsmallprice real DEFAULT 0, shopisorders int DEFAULT 0,
+    shoppaiprice1 real DEFAULT 0, shoppaiprice2 real DEFAULT 0, shoppaiprice3 real DEFAULT 0,
+    shoppaitype1 text DEFAULT '货到付款', shoppaitype2 text DEFAULT '银行汇款', shoppaitype3 text DEFAULT '邮局汇款',
+    shopordertime1 int DEFAULT 1, shopordertime2 int DEFAULT 1,
+    shopshowcode int DEFAULT 1, shopshowpai int DEFAULT 1, shopshoweight int DEFAULT 1, shopshowku int DEFAULT 1,
+    shopshowvisible int DEFAULT 1, shopstyle int DEFAULT 0, shopshowstore int DEFAULT 1
 );
 INSERT INTO DB_Shopconfig (shopid) VALUES (1);
+
+-- 验证码设置：只有 vodeid=1 一行
+CREATE TABLE DB_Shopvode (
+    vodeid integer PRIMARY KEY,
+    vodewidth int, vodeheight int,
+    vodename1 bit, vodename2 bit, vodename3 bit, vodename4 bit,
+    isvode int
+);
+INSERT INTO DB_Shopvode VALUES (1,60,20,1,1,0,0,1);
