@@ -121,7 +121,7 @@ namespace Shop.Tests
         // 打开 path，点击 button（ImageButton 的 .x/.y，或普通按钮），fields 改写表单值（null 为不提交），files 为上传的文件
         public string Submit(string path, string button, Dictionary<string, string> fields, Dictionary<string, (string name, byte[] data)> files = null)
         {
-            var form = Fields(Get(path));
+            var form = Form(path);
             foreach (var field in fields)
             {
                 form.Remove(field.Key);
