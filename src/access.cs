@@ -34,24 +34,29 @@ public class access
     {
         using (SqliteConnection conn = Open())
         {
-            SqliteCommand cmd = new SqliteCommand(Top(sql), conn);
-            foreach (object value in values)
-            {
-                cmd.Parameters.Add(new SqliteParameter(DbType.Object, value));
-            }
             DataSet ds = new DataSet();
-            new SqliteDataAdapter(cmd).Fill(ds);
+            new SqliteDataAdapter(Command(sql, conn, values)).Fill(ds);
             return ds;
         }
     }
 
-    //执行语句
-    public static void DoSql(string sql)
+    //执行语句，values 依次代入 sql 中的 ?
+    public static void DoSql(string sql, params object[] values)
     {
         using (SqliteConnection conn = Open())
         {
-            new SqliteCommand(Top(sql), conn).ExecuteNonQuery();
+            Command(sql, conn, values).ExecuteNonQuery();
         }
+    }
+
+    private static SqliteCommand Command(string sql, SqliteConnection conn, object[] values)
+    {
+        SqliteCommand cmd = new SqliteCommand(Top(sql), conn);
+        foreach (object value in values)
+        {
+            cmd.Parameters.Add(new SqliteParameter(DbType.Object, value));
+        }
+        return cmd;
     }
 
     //Access 的 select top n … 改成 SQLite 的 select … limit n
