@@ -104,7 +104,7 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
         //上传文件
         shopupfile.Value = dt.Rows[0]["shopupfile"].ToString();
         shopiswu.SelectedValue = dt.Rows[0]["shopiswu"].ToString();
-        shopproping.SelectedValue = dt.Rows[0]["shopiswu"].ToString();
+        shopproping.SelectedValue = dt.Rows[0]["shopproping"].ToString();
         //是否需要订单审核
         shopisorder.SelectedValue = dt.Rows[0]["shopisorder"].ToString();
         //商品显示列表颜色
@@ -125,8 +125,8 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
-        string sql = "update DB_Shopconfig set shopicp1='" + re.replace(shopicp1.Value) + "',shopicp2='" + re.replace(shopicp2.Text) + "',shopwaterfile='" + re.replace(shopwaterfile.Text) + "',shopwater1=" + ToSqlNumber(re.replace(shopwater1.SelectedValue)) + ",shopwater2=" + ToSqlNumber(re.replace(shopwater2.Value)) + ",shopku=" + ToSqlNumber(re.replace(shopku.SelectedValue)) + ",shopmoku=" + ToSqlNumber(re.replace(shopmoku.Value)) + ",shoppricebi=" + ToSqlNumber(re.replace(shoppricebi.Value)) + ",shophou='" + re.replace(shophou.Value) + "',cardhead='" + re.replace(cardhead.Value) + "',shopisfig=" + ToSqlNumber(re.replace(shopisfig.SelectedValue)) + ",shopmopic='" + re.replace(shopmopic.Text) + "',flashfile='" + re.replace(flash.Text) + "',istotalpic=" + istotalpic.Checked + " where shopid=1";
-        access.DoSql(sql);
+        string sql = "update DB_Shopconfig set shopicp1='" + re.replace(shopicp1.Value) + "',shopicp2='" + re.replace(shopicp2.Text) + "',shopwaterfile='" + re.replace(shopwaterfile.Text) + "',shopwater1=" + ToSqlNumber(re.replace(shopwater1.SelectedValue)) + ",shopwater2=" + ToSqlNumber(re.replace(shopwater2.Value)) + ",shopku=" + ToSqlNumber(re.replace(shopku.SelectedValue)) + ",shopmoku=" + ToSqlNumber(re.replace(shopmoku.Value)) + ",shoppricebi=" + ToSqlNumber(re.replace(shoppricebi.Value)) + ",shophou='" + re.replace(shophou.Value) + "',cardhead='" + re.replace(cardhead.Value) + "',shopisfig=" + ToSqlNumber(re.replace(shopisfig.SelectedValue)) + ",shopmopic='" + re.replace(shopmopic.Text) + "',flashfile='" + re.replace(flash.Text) + "',istotalpic=" + istotalpic.Checked + ",shopscore1=?,shopscore2=?,shopscore3=?,shophang=?,shopmemberscore=?,shoptntime=?,shopmoarea=?,shopupfile=?,shopiswu=?,shopproping=?,shopisorder=?,shopprocolor=?,shopisflower=?,shopisflower1=?,shopmessage=?,istotal1=?,istotal2=?,total1=?,total2=? where shopid=1";
+        access.DoSql(sql, ToSqlNumber(shopscore1.Value), ToSqlNumber(shopscore2.Value), ToSqlNumber(shopscore3.Value), shophang.Value, ToSqlNumber(shopmemberscore.Value), ToSqlNumber(shoptntime.SelectedValue), shopmoarea.Value, shopupfile.Value, ToSqlNumber(shopiswu.SelectedValue), ToSqlNumber(shopproping.SelectedValue), ToSqlNumber(shopisorder.SelectedValue), shopprocolor.Value, ToSqlNumber(shopisflower.SelectedValue), ToSqlNumber(shopisflower1.SelectedValue), shopmessage.Text, istotal1.Checked, istotal2.Checked, ToSqlNumber(total1.Text), ToSqlNumber(total2.Text));
         Response.Write("<script language='javascript'>window.location.href='shop_config02.aspx';</script>");
         Response.End();         
     }

@@ -68,10 +68,12 @@ public partial class priretra_system_shop_config03 : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         string sql;
-        if (IsNumber(shopwidth.Value, shopheight.Value, shopwidth1.Value, shopheight1.Value))
+        if (IsNumber(shopwidth.Value, shopheight.Value, shopwidth1.Value, shopheight1.Value, shoppainum.Value, shopoldnum.Value, shoppingnum.Value, shopxiannum.Value, shopnewsnum.Value, shoppronum.Value, shoppage.Value, shoppicnum.Value, shoptitleleg.Value, shopnum2.Value,
+            homeshowpnum1.Value, homeshowpnum2.Value, homeshowpnum3.Value, homeshowpnum4.Value, homeshowpnum5.Value, homeshownnum.Value))
         {
-            sql = "update DB_Shopconfig set shopwidth=" + re.replace(shopwidth.Value) + ",shopheight=" + re.replace(shopheight.Value) + ",shopwidth1=" + re.replace(shopwidth1.Value) + ",shopheight1=" + re.replace(shopheight1.Value) + " where shopid=1";
-            access.DoSql(sql);
+            sql = "update DB_Shopconfig set shopwidth=" + re.replace(shopwidth.Value) + ",shopheight=" + re.replace(shopheight.Value) + ",shopwidth1=" + re.replace(shopwidth1.Value) + ",shopheight1=" + re.replace(shopheight1.Value) + ",shopindexkey=?,shopdate=?,shoptime=?,shophuobi=?,shoppainum=?,shopoldnum=?,shoppingnum=?,shopxiannum=?,shopnewsnum=?,shoppronum=?,shoppriceze=?,shoppage=?,shopmoorder1=?,shopmoorder2=?,shoptypes=?,shoppicnum=?,shoptitleleg=?,shopcuntry1=?,shopprovince1=?,shopcity1=?,shoparea1=?,shopnum2=?,shopshowlink=?,shopshowlang=?,shopisopen=?,shopopeninfo=?,homeshowpnum1=?,homeshowpnum2=?,homeshowpnum3=?,homeshowpnum4=?,homeshowpnum5=?,homeshownnum=? where shopid=1";
+            access.DoSql(sql, shopindexkey.Value, shopdate.Value, shoptime.Value, shophuobi.Value, shoppainum.Value, shopoldnum.Value, shoppingnum.Value, shopxiannum.Value, shopnewsnum.Value, shoppronum.Value, shoppriceze.SelectedValue, shoppage.Value, shopmoorder1.SelectedValue, shopmoorder2.SelectedValue, shoptypes.Value, shoppicnum.Value, shoptitleleg.Value,
+                shopcuntry1.Value, shopprovince1.Value, shopcity1.Value, shoparea1.Value, shopnum2.Value, shopshowlink.SelectedValue, shopshowlang.SelectedValue, shopisopen.Checked, shopopeninfo.Text, homeshowpnum1.Value, homeshowpnum2.Value, homeshowpnum3.Value, homeshowpnum4.Value, homeshowpnum5.Value, homeshownnum.Value);
         }
         Response.Write("<script language='javascript'>window.location.href='shop_config03.aspx';</script>");
         Response.End();

@@ -13,16 +13,16 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void ShopConfig03SavesPictureSizesOnlyWhenAllAreNumbers()
+        public void ShopConfig03SavesDisplaySettingsOnlyWhenNumbersAreNumbers()
         {
             var browser = site.SignIn();
-            browser.Submit("system/shop_config03.aspx", "ImageButton1", new() { ["shopwidth"] = "150", ["shopheight1"] = "420" });
+            browser.Submit("system/shop_config03.aspx", "ImageButton1", new() { ["shopwidth"] = "150", ["shopheight1"] = "420", ["shopindexkey"] = "新品", ["shoppainum"] = "15", ["shopisopen"] = "on" });
             var form = browser.Form("system/shop_config03.aspx");
-            Assert.Equal(("150", "120", "420"), (form["shopwidth"], form["shopheight"], form["shopheight1"]));
+            Assert.Equal(("150", "120", "420", "新品", "15", "on"), (form["shopwidth"], form["shopheight"], form["shopheight1"], form["shopindexkey"], form["shoppainum"], form["shopisopen"]));
 
-            browser.Submit("system/shop_config03.aspx", "ImageButton1", new() { ["shopwidth"] = "200", ["shopheight"] = "宽" });
+            browser.Submit("system/shop_config03.aspx", "ImageButton1", new() { ["shopwidth"] = "200", ["shopindexkey"] = "旧品", ["shopheight"] = "宽" });
             form = browser.Form("system/shop_config03.aspx");
-            Assert.Equal(("150", "120", "420"), (form["shopwidth"], form["shopheight"], form["shopheight1"]));
+            Assert.Equal(("150", "120", "420", "新品"), (form["shopwidth"], form["shopheight"], form["shopheight1"], form["shopindexkey"]));
         }
 
         [Fact]

@@ -52,12 +52,13 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void ShopConfig02SavesWhatItsUpdateNames()
+        public void ShopConfig02SavesItsSettings()
         {
             var browser = site.SignIn();
-            browser.Submit("system/shop_config02.aspx", "ImageButton1", new() { ["shopicp1"] = "粤ICP备1号", ["shopwater2"] = "55", ["shopmoku"] = "很多", ["shopku"] = "0", ["cardhead"] = "vip", ["istotalpic"] = "on" });
+            browser.Submit("system/shop_config02.aspx", "ImageButton1", new() { ["shopicp1"] = "粤ICP备1号", ["shopwater2"] = "55", ["shopmoku"] = "很多", ["shopku"] = "0", ["cardhead"] = "vip", ["istotalpic"] = "on", ["shopscore1"] = "7", ["shoptntime"] = "2", ["shopmessage"] = "留言须知", ["istotal1"] = "on" });
             var form = browser.Form("system/shop_config02.aspx");
             Assert.Equal(("粤ICP备1号", "55", "0", "0", "vip", "on"), (form["shopicp1"], form["shopwater2"], form["shopmoku"], form["shopku"], form["cardhead"], form["istotalpic"]));
+            Assert.Equal(("7", "2", "留言须知", "on"), (form["shopscore1"], form["shoptntime"], form["shopmessage"], form["istotal1"]));
         }
     }
 }

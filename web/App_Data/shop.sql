@@ -45,7 +45,7 @@ CREATE TABLE DB_Shopconfig (
     shopscore1 int DEFAULT 1, shopscore2 int DEFAULT 10, shopscore3 int DEFAULT 5, shophou text DEFAULT '10',
     shopisfig int DEFAULT 0, shopmopic text DEFAULT '', shophang text DEFAULT '5', shopmemberscore int DEFAULT 10,
     shoptntime int DEFAULT 0, shopmoarea text DEFAULT '', shopupfile text DEFAULT 'jpg|gif|png',
-    shopiswu int DEFAULT 1, shopisorder int DEFAULT 0, shopprocolor text DEFAULT '#333333',
+    shopiswu int DEFAULT 1, shopproping int DEFAULT 1, shopisorder int DEFAULT 0, shopprocolor text DEFAULT '#333333',
     shopisflower int DEFAULT 1, shopisflower1 int DEFAULT 1, shopmessage text DEFAULT '',
     istotal1 bit DEFAULT 0, istotal2 bit DEFAULT 0, total1 int DEFAULT 100, total2 int DEFAULT 200,
     istotalpic bit DEFAULT 0, flashfile text DEFAULT '',
