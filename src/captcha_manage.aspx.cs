@@ -9,6 +9,12 @@ public partial class priretra_system_captcha_manage : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        //是否登陆
+        if (Session["Adminlogin"] == null)
+        {
+            Response.Write("<script language=javascript>window.top.location.href='../login.aspx';</script>");
+            Response.End();
+        }
         if (!IsPostBack)
         {
 

@@ -47,9 +47,10 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void CaptchaSavesSizeFormsAndSwitch()
+        public void CaptchaSavesSizeFormsAndSwitchAfterSigningIn()
         {
-            var browser = new Browser(site.Url);
+            Assert.Contains("window.top.location.href='../login.aspx'", new Browser(site.Url).Get("system/captcha_manage.aspx"));
+            var browser = site.SignIn();
             browser.Submit("system/captcha_manage.aspx", "ImageButton1", new() { ["vodewidth"] = "80", ["vodename1"] = null, ["vodename3"] = "on", ["isvode"] = "0" });
             var form = browser.Form("system/captcha_manage.aspx");
             Assert.Equal(("80", "20", "on", "0"), (form["vodewidth"], form["vodeheight"], form["vodename3"], form["isvode"]));
