@@ -108,6 +108,8 @@ public class priretra_system_navigator : System.Web.UI.Page
                     ss += re.returnclass("", cid.ToString());
                     if (Request.QueryString["action"].ToString() == "del")
                     {
+                        Sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
+                        access.DoSql(Sql, cid);
                         Sql = "delete From DB_Class Where classid in (" + ss + ")";                    
                         access.DoSql(Sql);
                     }
@@ -142,7 +144,7 @@ public class priretra_system_navigator : System.Web.UI.Page
     {
         string ps = Request.Form["chk"];
 
-        if (ps.ToString() != "")
+        if (ps != null && ps.ToString() != "")
         {
             string[] ids = ps.Split(',');
             for (int i = 0; i < ids.Length; i++)

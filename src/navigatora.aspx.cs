@@ -111,6 +111,8 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
             parentid = parentid + re.returnclass("", Request.QueryString["cid"].ToString());
             if (Request.QueryString["action"].ToString() == "del")
             {
+                sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
+                access.DoSql(sql, Request.QueryString["cid"].ToString());
                 sql = "delete From DB_Class Where classid in (" + parentid + ")";
                 access.DoSql(sql);
             }

@@ -67,6 +67,10 @@ public class priretra_system_navigator_edit : System.Web.UI.Page
         {
             foreach (DataRow MR in CmmeditDt.Rows)
             {
+                if (MR["classid"].ToString() == Request.QueryString["cid"])//修改时不列出自己和下级，不能选作上级
+                {
+                    continue;
+                }
                 typeid.Items.Add(new ListItem(space + "" + MR["classname"].ToString() + "", "" + MR["classid"].ToString() + ""));
                 Display(MR["classid"].ToString(), "|--" + space);
             }
@@ -84,7 +88,7 @@ public class priretra_system_navigator_edit : System.Web.UI.Page
         {
             pid = "0";
         }
-        if (pid.ToString() != "0")
+        if (pid.ToString() != "0" || Request.QueryString["cid"] != null)//移到顶级时也要给原来的上级减一
         {
             if (Request.QueryString["cid"] != null)//修改栏目用的
             {

@@ -42,6 +42,10 @@ namespace Shop.Tests
             Assert.Contains("name='order_" + parent + "' size='3' value='8'", list);
             Assert.Contains("name='order_" + child + "' size='3' value='7'", list);
 
+            browser.Submit("system/navigator_edit.aspx?cid=" + child, "ImageButton1", new() { ["typeid"] = "0" });
+            Assert.DoesNotContain("open_menu(tr_" + parent + ")", browser.Get("system/navigator.aspx"));
+            browser.Submit("system/navigator_edit.aspx?cid=" + child, "ImageButton1", new() { ["typeid"] = parent });
+
             browser.Get("system/navigator.aspx?action=del&cid=" + parent);
             Assert.DoesNotContain("父导航", browser.Get("system/navigator.aspx"));
             Assert.DoesNotContain("子导航", browser.Get("system/navigator_edit.aspx?cid=" + child));
@@ -60,7 +64,7 @@ namespace Shop.Tests
         }
 
         [Fact]
-        public void MovingAnItemMovesTheBranchToTheNewParent()
+        public void MovingOrRemovingAnItemLeavesNoEmptyBranch()
         {
             var browser = site.SignIn();
             string first = Add(browser, "navigatora", "甲导航", "0", "其它");
@@ -71,6 +75,12 @@ namespace Shop.Tests
             string list = browser.Get("system/navigatora.aspx");
             Assert.DoesNotContain("open_menu(tr_" + first + ")", list);
             Assert.Contains("open_menu(tr_" + second + ")", list);
+
+            browser.Submit("system/navigatora_edit.aspx?cid=" + child, "ImageButton1", new() { ["typeid"] = "0" });
+            Assert.DoesNotContain("open_menu(tr_" + second + ")", browser.Get("system/navigatora.aspx"));
+            browser.Submit("system/navigatora_edit.aspx?cid=" + child, "ImageButton1", new() { ["typeid"] = first });
+            browser.Get("system/navigatora.aspx?action=del&cid=" + child);
+            Assert.DoesNotContain("open_menu(tr_" + first + ")", browser.Get("system/navigatora.aspx"));
         }
     }
 }
