@@ -33,7 +33,7 @@ public class priretra_system_navigator : System.Web.UI.Page
     {
         string Sql;
         //---------start -顶部底部--------
-        if (parentid.ToString() == "0")
+        if (parentid == "0")
         {
             Sql = "Select * From DB_Class Where parentid =0 and languages=" + info.languages("") + " and (classpcs='顶部' or classpcs='底部' or classpcs='顶部和底部') Order By classorder";
         }
@@ -102,33 +102,33 @@ public class priretra_system_navigator : System.Web.UI.Page
             if ( Request.QueryString["cid"] != null)
             {
                 int cid;
-                if (int.TryParse(Request.QueryString["cid"].ToString(), out cid))
+                if (int.TryParse(Request.QueryString["cid"], out cid))
                 {
                     string ss = "0";
                     ss += re.returnclass("", cid.ToString());
-                    if (Request.QueryString["action"].ToString() == "del")
+                    if (Request.QueryString["action"] == "del")
                     {
                         Sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
                         access.DoSql(Sql, cid);
                         Sql = "delete From DB_Class Where classid in (" + ss + ")";                    
                         access.DoSql(Sql);
                     }
-                    if (Request.QueryString["action"].ToString() == "yes")
+                    if (Request.QueryString["action"] == "yes")
                     {
                         Sql = "update  DB_Class set ishead=0 Where classid=" + cid + "";
                         access.DoSql(Sql);
                     }
-                    if (Request.QueryString["action"].ToString() == "no")
+                    if (Request.QueryString["action"] == "no")
                     {
                         Sql = "update  DB_Class set ishead=1 Where classid=" + cid + "";
                         access.DoSql(Sql);
                     }
-                    if (Request.QueryString["action"].ToString() == "yess")
+                    if (Request.QueryString["action"] == "yess")
                     {
                         Sql = "update  DB_Class set visible=0 Where classid=" + cid + "";
                         access.DoSql(Sql);
                     }
-                    if (Request.QueryString["action"].ToString() == "noo")
+                    if (Request.QueryString["action"] == "noo")
                     {
                         Sql = "update  DB_Class set visible=1 Where classid=" + cid + "";
                         access.DoSql(Sql);
@@ -144,13 +144,13 @@ public class priretra_system_navigator : System.Web.UI.Page
     {
         string ps = Request.Form["chk"];
 
-        if (ps != null && ps.ToString() != "")
+        if (ps != null && ps != "")
         {
             string[] ids = ps.Split(',');
             for (int i = 0; i < ids.Length; i++)
             {
                 int id;
-                if (ids[i].ToString() != "0" && int.TryParse(ids[i], out id))
+                if (ids[i] != "0" && int.TryParse(ids[i], out id))
                 {
                     string px = Request.Form["order_" + ids[i] + ""];
                     int order;

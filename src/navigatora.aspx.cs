@@ -35,7 +35,7 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
     private void Display(string parentid, string space)                                  //递归列出列别的方法  
     {
         string sql;
-        if (parentid.ToString() == "0")
+        if (parentid == "0")
         {
             sql = "Select * From DB_Class Where parentid =0 and languages=" + info.languages("") + " and (classpcs<>'顶部' and classpcs<>'底部' and classpcs<>'顶部和底部') Order By classorder";
         }
@@ -108,32 +108,32 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
         if (Request.QueryString["action"] != null && Request.QueryString["cid"] != null && IsId(Request.QueryString["cid"]))
         {
             parentid = "0";
-            parentid = parentid + re.returnclass("", Request.QueryString["cid"].ToString());
-            if (Request.QueryString["action"].ToString() == "del")
+            parentid = parentid + re.returnclass("", Request.QueryString["cid"]);
+            if (Request.QueryString["action"] == "del")
             {
                 sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
-                access.DoSql(sql, Request.QueryString["cid"].ToString());
+                access.DoSql(sql, Request.QueryString["cid"]);
                 sql = "delete From DB_Class Where classid in (" + parentid + ")";
                 access.DoSql(sql);
             }
-            if (Request.QueryString["action"].ToString() == "yes")
+            if (Request.QueryString["action"] == "yes")
             {
-                sql = "update  DB_Class set ishead=0 Where classid=" + Request.QueryString["cid"].ToString() + "";
+                sql = "update  DB_Class set ishead=0 Where classid=" + Request.QueryString["cid"] + "";
                 access.DoSql(sql);
             }
-            if (Request.QueryString["action"].ToString() == "no")
+            if (Request.QueryString["action"] == "no")
             {
-                sql = "update  DB_Class set ishead=1 Where classid=" + Request.QueryString["cid"].ToString() + "";
+                sql = "update  DB_Class set ishead=1 Where classid=" + Request.QueryString["cid"] + "";
                 access.DoSql(sql);
             }
-            if (Request.QueryString["action"].ToString() == "yess")
+            if (Request.QueryString["action"] == "yess")
             {
-                sql = "update  DB_Class set visible=0 Where classid=" + Request.QueryString["cid"].ToString() + "";
+                sql = "update  DB_Class set visible=0 Where classid=" + Request.QueryString["cid"] + "";
                 access.DoSql(sql);
             }
-            if (Request.QueryString["action"].ToString() == "noo")
+            if (Request.QueryString["action"] == "noo")
             {
-                sql = "update  DB_Class set visible=1 Where classid=" + Request.QueryString["cid"].ToString() + "";
+                sql = "update  DB_Class set visible=1 Where classid=" + Request.QueryString["cid"] + "";
                 access.DoSql(sql);
             }
             Response.Write("<script language=javascript>window.location.href='navigatora.aspx';</script>");
@@ -145,7 +145,7 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
     {
         string sa;
         sa = Request.Form["chk"];
-        if (sa != null && sa.ToString() != "")
+        if (sa != null && sa != "")
         {
             string sql;
             string ls;
@@ -154,7 +154,7 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
             listsa = sa.Split(',');
             for (i = 0; i <= listsa.Length - 1; i++)
             {
-                if (listsa[i].ToString() != "0")
+                if (listsa[i] != "0")
                 {
                     ls = Request.Form["order_" + listsa[i]];
                     if (IsId(ls) && IsId(listsa[i]))

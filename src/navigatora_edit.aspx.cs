@@ -55,7 +55,7 @@ public class priretra_system_navigatora_edit : System.Web.UI.Page
         CheckBox1.Checked =bool.Parse( dt.Rows[0]["visible"].ToString());
         CheckBox2.Checked = bool.Parse(dt.Rows[0]["ishead"].ToString());
         CheckBox3.Checked = bool.Parse(dt.Rows[0]["system"].ToString());
-        if (bool.Parse(dt.Rows[0]["system"].ToString()) == true)
+        if (bool.Parse(dt.Rows[0]["system"].ToString()))
         {
             CheckBox3.Enabled = false;
         }
@@ -82,7 +82,7 @@ public class priretra_system_navigatora_edit : System.Web.UI.Page
     {
         string Sql;
         string pid;
-        if (typeid.SelectedItem.Value.ToString() != "0")
+        if (typeid.SelectedItem.Value != "0")
         {
             pid = int.Parse(typeid.SelectedItem.Value).ToString();
         }
@@ -90,16 +90,16 @@ public class priretra_system_navigatora_edit : System.Web.UI.Page
         {
             pid = "0";
         }
-        if (pid.ToString() != "0" || Request.QueryString["cid"] != null)//移到顶级时也要给原来的上级减一
+        if (pid != "0" || Request.QueryString["cid"] != null)//移到顶级时也要给原来的上级减一
         {
             if (Request.QueryString["cid"] != null)//修改栏目用的
             {
                 string sm = "select top 1 * from DB_Class where classid=" + int.Parse(Request.QueryString["cid"]) + "";
                 DataTable dm = new DataTable();
                 dm = access.GreatDs(sm).Tables[0];
-                if (dm.Rows[0]["parentid"].ToString() != pid.ToString())
+                if (dm.Rows[0]["parentid"].ToString() != pid)
                 {
-                    Sql = "update DB_Class set amount=amount+1 where classid=" + pid.ToString() + "";
+                    Sql = "update DB_Class set amount=amount+1 where classid=" + pid + "";
                     access.DoSql(Sql);
                     Sql = "update DB_Class set amount=amount-1 where classid=" + dm.Rows[0]["parentid"].ToString() + "";
                     access.DoSql(Sql);
@@ -107,20 +107,20 @@ public class priretra_system_navigatora_edit : System.Web.UI.Page
             }
             else
             {
-                Sql = "update DB_Class set amount=amount+1 where classid=" + pid.ToString() + "";
+                Sql = "update DB_Class set amount=amount+1 where classid=" + pid + "";
                 access.DoSql(Sql);
             }
         }
         if (Request.QueryString["cid"] != null)//修改栏目用的
         {
-            Sql = "update DB_Class set parentid=" + pid.ToString() + ",classname='" + re.replace(classname.Value) + "',classorder=" + int.Parse(classorder.Value) + ",visible=" + CheckBox1.Checked + ",classlink='" + re.replace(classlink.Value) + "',system=" + CheckBox3.Checked + ",classcontent='" + FCKeditor1.Value.Replace("'", "''") + "',ishead=" + CheckBox2.Checked + ",classpcs='" + re.replace(classpcs.Value) + "' where classid=" + int.Parse(Request.QueryString["cid"]) + "";
+            Sql = "update DB_Class set parentid=" + pid + ",classname='" + re.replace(classname.Value) + "',classorder=" + int.Parse(classorder.Value) + ",visible=" + CheckBox1.Checked + ",classlink='" + re.replace(classlink.Value) + "',system=" + CheckBox3.Checked + ",classcontent='" + FCKeditor1.Value.Replace("'", "''") + "',ishead=" + CheckBox2.Checked + ",classpcs='" + re.replace(classpcs.Value) + "' where classid=" + int.Parse(Request.QueryString["cid"]) + "";
             access.DoSql(Sql);
             Response.Write("<script language='javascript'>alert('栏目修改成功');window.location.href='navigatora.aspx';</script>");
             Response.End();
         }
         else//添加栏目用的
         {
-            Sql = "insert into DB_Class (parentid,classname,classorder,visible,classlink,system,classcontent,classpcs,ishead,languages) values (" + pid.ToString() + ",'" + re.replace(classname.Value) + "'," + int.Parse(classorder.Value) + "," + CheckBox1.Checked + ",'" + re.replace(classlink.Value) + "'," + CheckBox3.Checked + ",'" + FCKeditor1.Value.Replace("'", "''") + "','其它'," + CheckBox2.Checked + "," + info.languages("") + ")";
+            Sql = "insert into DB_Class (parentid,classname,classorder,visible,classlink,system,classcontent,classpcs,ishead,languages) values (" + pid + ",'" + re.replace(classname.Value) + "'," + int.Parse(classorder.Value) + "," + CheckBox1.Checked + ",'" + re.replace(classlink.Value) + "'," + CheckBox3.Checked + ",'" + FCKeditor1.Value.Replace("'", "''") + "','其它'," + CheckBox2.Checked + "," + info.languages("") + ")";
             access.DoSql(Sql);
             Response.Write("<script language='javascript'>alert('栏目添加成功');window.location.href='navigatora.aspx';</script>");
             Response.End();
