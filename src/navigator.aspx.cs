@@ -104,13 +104,13 @@ public class priretra_system_navigator : System.Web.UI.Page
                 int cid;
                 if (int.TryParse(Request.QueryString["cid"], out cid))
                 {
-                    string ss = "0";
-                    ss += re.returnclass("", cid.ToString());
+                    string classids = "0";
+                    classids += re.returnclass("", cid.ToString());
                     if (Request.QueryString["action"] == "del")
                     {
                         Sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
                         access.DoSql(Sql, cid);
-                        Sql = "delete From DB_Class Where classid in (" + ss + ")";                    
+                        Sql = "delete From DB_Class Where classid in (" + classids + ")";                    
                         access.DoSql(Sql);
                     }
                     if (Request.QueryString["action"] == "yes")

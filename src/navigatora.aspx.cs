@@ -22,11 +22,9 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
         {
             Label1.Text = Label1.Text + "<table width='100%' border='1' cellpadding='0' cellspacing='0' bordercolor='#E2E7EB'>" +
                 "<tr class='title01' bgcolor='#E2E7EB'><td width=5%>" +
-                "<input id='Checkbox1' type='checkbox' name='chka' value='0' onClick='SelectCheckBox" + "(chk,this)' /></td><td width=30%>";
+                "<input id='Checkbox1' type='checkbox' name='chka' value='0' onClick='SelectCheckBox(chk,this)' /></td><td width=30%>";
             Label1.Text = Label1.Text + "名称";
             Label1.Text = Label1.Text + "</td><td width=10%>是否显示</td>" +
-                
-                
                 "<td width=12%>排序</td><td width=20%>操作</td></tr></table>";
             Display("0", "|--");
         }
@@ -107,13 +105,13 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
         }
         if (Request.QueryString["action"] != null && Request.QueryString["cid"] != null && IsId(Request.QueryString["cid"]))
         {
-            parentid = "0";
-            parentid = parentid + re.returnclass("", Request.QueryString["cid"]);
+            string classids = "0";
+            classids = classids + re.returnclass("", Request.QueryString["cid"]);
             if (Request.QueryString["action"] == "del")
             {
                 sql = "update DB_Class set amount=amount-1 where classid=(select parentid from DB_Class where classid=?)";
                 access.DoSql(sql, Request.QueryString["cid"]);
-                sql = "delete From DB_Class Where classid in (" + parentid + ")";
+                sql = "delete From DB_Class Where classid in (" + classids + ")";
                 access.DoSql(sql);
             }
             if (Request.QueryString["action"] == "yes")
