@@ -140,7 +140,7 @@ shopmsg.Text=dt.Rows[0]["shopmsg"].ToString();
         r = up.Up(file1, "../../uploadfile/banner/");
 
         Response.Write(up.Resup[Convert.ToInt32(r)]);
-        shoplogo.Text = up.s;
+        shoplogo.Text = up.FilePath;
         
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)

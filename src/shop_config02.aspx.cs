@@ -34,7 +34,7 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
         r = up.Up(file1, "../../uploadfile/banner/");
 
         Response.Write(up.Resup[Convert.ToInt32(r)]);
-        shopicp2.Text = up.s;
+        shopicp2.Text = up.FilePath;
     }
 
     protected void Button2_Click(object sender, EventArgs e)
@@ -45,7 +45,7 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
         r = up.Up(file2, "../../uploadfile/banner/");
 
         Response.Write(up.Resup[Convert.ToInt32(r)]);
-        shopwaterfile.Text = up.s;
+        shopwaterfile.Text = up.FilePath;
     }
     protected void Button3_Click(object sender, EventArgs e)
     {
@@ -55,7 +55,7 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
         r = up.Up(file3, "../../uploadfile/banner/");
 
         Response.Write(up.Resup[Convert.ToInt32(r)]);
-        shopmopic.Text = up.s;
+        shopmopic.Text = up.FilePath;
     }
     private void Bind()
     {
@@ -137,7 +137,7 @@ public partial class priretra_system_shop_config02 : System.Web.UI.Page
         r = up.Up(flashfile, "../../uploadfile/banner/");
 
         Response.Write(up.Resup[Convert.ToInt32(r)]);
-        flash.Text = up.s;
+        flash.Text = up.FilePath;
     }
 
     private static string ToSqlNumber(string value)

@@ -18,7 +18,7 @@ namespace ralrolor
             "<script language=javascript>alert('只能上传图片或 flash 文件!');</script>"
         };
         //上传后的文件路径（从网站根目录算起）
-        public string s = "";
+        public string FilePath = "";
 
         //把文件存进 path（相对当前页），返回 Resup 的序号
         public string Up(HtmlInputFile file, string path)
@@ -34,7 +34,7 @@ namespace ralrolor
             }
             string name = Guid.NewGuid().ToString("N") + ext;
             file.PostedFile.SaveAs(HttpContext.Current.Server.MapPath(path + name));
-            s = path.Replace("../", "") + name;
+            FilePath = path.Replace("../", "") + name;
             return "0";
         }
     }
