@@ -51,7 +51,7 @@ public class priretra_system_navigator : System.Web.UI.Page
                 if (MR["Amount"].ToString() != "0")
                 {
                     Label1.Text += "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr><td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + MR["classid"].ToString() + " /></td><td align=left height=22 width=30%>" + space + "<a href='javascript:open_menu(tr_" + MR["classid"].ToString() + ");'>";
-                    Label1.Text += "" + MR["classname"].ToString() + "";
+                    Label1.Text += MR["classname"].ToString();
                     Label1.Text += "</a></td>";
                     if (MR["visible"].ToString() == "True")
                     {
@@ -75,7 +75,7 @@ public class priretra_system_navigator : System.Web.UI.Page
                 }
                 else
                 {
-                    Label1.Text += "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr><td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + MR["classid"].ToString() + " /></td><td align=left height=22 width=30%>" + space + "";
+                    Label1.Text += "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr><td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + MR["classid"].ToString() + " /></td><td align=left height=22 width=30%>" + space;
                     Label1.Text += "<a href='navigator_edit.aspx?cid=" + MR["classid"].ToString() + "&lan=cn'>" + MR["classname"].ToString() + "</a>";
 
                     if (MR["visible"].ToString() == "True")
@@ -152,7 +152,7 @@ public class priretra_system_navigator : System.Web.UI.Page
                 int id;
                 if (ids[i] != "0" && int.TryParse(ids[i], out id))
                 {
-                    string px = Request.Form["order_" + ids[i] + ""];
+                    string px = Request.Form["order_" + ids[i]];
                     int order;
                     if (int.TryParse(px, out order))
                     {

@@ -52,7 +52,7 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
                     Label1.Text = Label1.Text + "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr>" +
                         "<td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + dr["classid"].ToString() + " /></td>" +
                         "<td align=left height=22 width=30%>" + space + "<a href='javascript:open_menu(tr_" + dr["classid"].ToString() + ");'>";
-                    Label1.Text += "" + dr["classname"].ToString() + "";
+                    Label1.Text += dr["classname"].ToString();
                     Label1.Text = Label1.Text + "</a></td>";
                     if (dr["visible"].ToString() == "True")
                     {
@@ -79,7 +79,7 @@ public partial class priretra_system_navigatora : System.Web.UI.Page
                 }
                 else
                 {
-                    Label1.Text = Label1.Text + "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr><td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + dr["classid"].ToString() + " /></td><td align=left height=22 width=30%>" + space + "";
+                    Label1.Text = Label1.Text + "<table width='100%' border='0' cellpadding='0' cellspacing='0'><tr><td width=5%><input id='Checkbox1' type='checkbox' name='chk' value=" + dr["classid"].ToString() + " /></td><td align=left height=22 width=30%>" + space;
                     Label1.Text = Label1.Text + "<a href='navigatora_edit.aspx?cid=" + dr["classid"].ToString() + "&lan=cn'>" + dr["classname"].ToString() + "</a>";
                     if (dr["visible"].ToString() == "True")
                     {

@@ -73,7 +73,7 @@ public class priretra_system_navigatora_edit : System.Web.UI.Page
                 {
                     continue;
                 }
-                typeid.Items.Add(new ListItem(space + "" + MR["classname"].ToString() + "", "" + MR["classid"].ToString() + ""));
+                typeid.Items.Add(new ListItem(space + MR["classname"].ToString(), MR["classid"].ToString()));
                 Display(MR["classid"].ToString(), "|--" + space);
             }
         }
